@@ -20,7 +20,6 @@ namespace PellaTor {
             serialPort.WriteTimeout = 1000;
             serialPort.ReadTimeout = 1000;
             serialPort.RtsEnable = true;
-            serialPort.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
         }
 
 
@@ -38,6 +37,10 @@ namespace PellaTor {
                 while (bytesLidos < sizeResponse)
                 {
                     Thread.Sleep(100);
+                    if (serialPort.BytesToRead > 0)
+                    {
+                        DataReceivedHandler(null, null);
+                    }
                     contTimmeOut++;
                     if (contTimmeOut >= 40)
                     {

@@ -448,7 +448,7 @@ namespace PellaTor
                     String p = parity[cbParity.SelectedIndex];
                     p += uart[cbUartDataRate.SelectedIndex];
                     p += uart[cbAirRate.SelectedIndex];
-                    str += " " + converter.intToHex(Convert.ToInt32(p, 2), 1);
+                    str += " " + converter.intToHex(Convert.ToInt32(p, 2), 2);
                     str += converter.intToHex(Convert.ToInt32(tbChannel.Text), 2);
                     String mode = cbFixedMode.SelectedIndex.ToString();
                     mode += cbIoMode.SelectedIndex.ToString();

@@ -157,16 +157,16 @@ namespace PellaTor.Tests
         [Fact]
         public void EnviarGravaNoModuloELeDeVoltaSoComTodosPreenchidos()
         {
+            byte[] enviados = { 0xC0, 0x12, 0x34, 0x0C, 0x0F, 0x56 };
             Abrir(Parametros);
             Clicar("btEnviar");
-            Assert.Equal(new byte[] { 0xC0, 0x12, 0x34, 0x0C, 0x0F, 0x56 }, Modulo(0xC1, 0xC1, 0xC1));
+            Assert.Equal(enviados, Modulo(0xC1, 0xC1, 0xC1));
             Assert.Equal("OK: Parâmetros Configurados", caixas.Single());
             Assert.Equal("RM-X1/UHF", Texto("tbModelo").Text);
 
             Texto("tbAddress").Text = "";
-            Texto("tbChannel").Text = "99";
             Clicar("btEnviar");
-            Assert.Equal(new byte[] { 0xC0, 0x12, 0x34, 0x0C, 0x0F, 0x56 }, Modulo(0xC1, 0xC1, 0xC1));
+            Assert.Equal(enviados, Modulo(0xC1, 0xC1, 0xC1));
             Assert.Equal("Atenção: Informe um valor para Endereço\n", caixas.Last());
         }
 

@@ -151,7 +151,7 @@ namespace PellaTor
             return values;
         }
 
-        private void setSaloresParametros(string parametros)
+        private void setValoresParametros(string parametros)
         {
             string[] linhas = parametros.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
             foreach (string linha in linhas)
@@ -231,7 +231,7 @@ namespace PellaTor
                 string text = read.ReadToEnd();
                 read.Close();
                 lbFile.Text = ofd.FileName;
-                setSaloresParametros(text);
+                setValoresParametros(text);
             }
         }
 

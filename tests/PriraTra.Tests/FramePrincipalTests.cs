@@ -69,7 +69,7 @@ namespace PellaTor.Tests
 
         void Abrir(string[] linhas)
         {
-            typeof(FramePrincipal).GetMethod("setSaloresParametros", Privado).Invoke(frame, new object[] { string.Join("\r\n", linhas) });
+            typeof(FramePrincipal).GetMethod("setValoresParametros", Privado).Invoke(frame, new object[] { string.Join("\r\n", linhas) });
         }
 
         static byte[] Modulo(params byte[] comando)

@@ -5,7 +5,7 @@ namespace PellaTor
 {
     public class ControlerComponent
     {
-        int valorMinino;
+        int valorMinimo;
         int valorMaximo;
         string titulo;
         public String comando;
@@ -13,9 +13,9 @@ namespace PellaTor
         ComboBox comboBox;
         int sizeHex;
 
-        public ControlerComponent(int valorMinino, int valorMaximo, String titulo, TextBox textBox, String comando, int sizeHex)
+        public ControlerComponent(int valorMinimo, int valorMaximo, String titulo, TextBox textBox, String comando, int sizeHex)
         {
-            this.valorMinino = valorMinino;
+            this.valorMinimo = valorMinimo;
             this.valorMaximo = valorMaximo;
             this.titulo = titulo;
             this.comando = comando;
@@ -46,7 +46,7 @@ namespace PellaTor
         {
             if (!textBox.Text.Trim().Equals(""))
             {
-                if (int.Parse(textBox.Text) < valorMinino || int.Parse(textBox.Text) > valorMaximo)
+                if (int.Parse(textBox.Text) < valorMinimo || int.Parse(textBox.Text) > valorMaximo)
                 {
                     MessageBox.Show("Valor Inválido (" + textBox.Text + ") para: " + titulo, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     textBox.Text = "";

@@ -9,10 +9,10 @@ namespace PellaTor {
         byte[] buffer;
         int bytesLidos = 0;
 
-        public SerialConect(String port, int boundRate)
+        public SerialConect(String port, int baudRate)
         {
             serialPort = new SerialPort(port);
-            serialPort.BaudRate = boundRate;
+            serialPort.BaudRate = baudRate;
             serialPort.Parity = Parity.None;
             serialPort.StopBits = StopBits.One;
             serialPort.DataBits = 8;
@@ -32,7 +32,7 @@ namespace PellaTor {
                 bytesLidos = 0;
                 serialPort.Open();
                 serialPort.Write(msg, 0, msg.Length);
-                int contTimmeOut = 0;
+                int contTimeOut = 0;
                 //espera resposta
                 while (bytesLidos < sizeResponse)
                 {
@@ -41,8 +41,8 @@ namespace PellaTor {
                     {
                         DataReceivedHandler(null, null);
                     }
-                    contTimmeOut++;
-                    if (contTimmeOut >= 40)
+                    contTimeOut++;
+                    if (contTimeOut >= 40)
                     {
                         throw new System.TimeoutException();
                     }

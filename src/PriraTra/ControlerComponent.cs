@@ -35,7 +35,7 @@ namespace PellaTor
 
         void validarSomenteNumeros(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar != 8) && (!char.IsDigit(e.KeyChar) || !(textBox.Text.Length < valorMaximo.ToString().Length)))//backspace
+            if ((e.KeyChar != (char)Keys.Back) && (!char.IsDigit(e.KeyChar) || !(textBox.Text.Length < valorMaximo.ToString().Length)))
             {
                 //só aceita números, até a quantidade de dígitos do valor máximo
                 e.Handled = true;

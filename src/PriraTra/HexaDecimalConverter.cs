@@ -44,8 +44,7 @@ namespace PellaTor
 
         public byte[] hexToByteArray(string hex)
         {
-            byte[] data = hex.Split().Select(s => Convert.ToByte(s, 16)).ToArray();
-            return data;
+            return hex.Split().Select(s => Convert.ToByte(s, 16)).ToArray();
         }
 
         public int ByteArrayToInt(byte[] data)
